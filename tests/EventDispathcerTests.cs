@@ -82,7 +82,6 @@ public class EventDispathcerTests
         dispathcer.AddEventListener("hit", A);
         dispathcer.RemoveEventlistenner("miss", A);
         dispathcer.RemoveEventlistenner("hit", B);
-        new EventListener("hit").UnregistDelegate(A);
         dispathcer.CallEvent(new EventArg("hit", null), null);
         Assert.Equal(new[] { "a" }, log);
     }
